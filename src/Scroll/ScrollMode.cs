@@ -1,0 +1,8 @@
+namespace Bridezo.Silverlight.UI.Scroll
+{
+    public enum ScrollMode
+    {
+        Vertical,
+        Horizontal
+    }
+}
